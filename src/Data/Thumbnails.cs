@@ -1,0 +1,162 @@
+using System;
+using System.Windows.Forms;
+using System.Drawing;
+using System.IO;
+using System.Net;
+using ComicTray.Utility;
+using ComicTray.Components;
+
+namespace ComicTray.Data
+{
+	public class Thumbnails
+	{
+		public Thumbnails()
+		{
+		}
+
+
+		/// <summary>
+		/// Handles loading an image and display names into the specified controls
+		/// </summary>
+		public static bool LoadImageIntoPicture (PictureBox    picture,
+												                         Control   labelButton,
+												                         SubscriptionInstance currentSubscription,
+												                         string    dateID,
+												                         string    labelText,
+												                         ToolTip   toolTip,
+                                         bool      loadFromWeb)
+		{
+      // Stays true when the cached file is used. A failed web fetch or a disabled fetch sets it to
+      // false.
+      bool loadSuccess = true;
+
+		  // Load image in from disk or external source and set on comic
+		  String thumbnailFilename = CheckThumbnailPath (currentSubscription, dateID);
+		  if (thumbnailFilename == null)
+		  {
+        if (loadFromWeb)
+        {
+          string thumbnailURL = AvailableImages.Singleton.BuildThumbnailURL (currentSubscription.SubscriptionID, dateID);
+				  try
+				  {
+					  HttpWebRequest thumbnailReq = (HttpWebRequest) WebRequest.Create (thumbnailURL);
+					  WebResponse    thumbnailRes = thumbnailReq.GetResponse();
+					  Stream         thumbnailStream = thumbnailRes.GetResponseStream();
+					  // The bitmap is built from the response stream before that stream is closed.
+					  // It is saved to the cache first, then shown, so the next call reads it from
+					  // disk.
+					  Bitmap         tempBitmap = new Bitmap (thumbnailStream);
+
+            // Save locally
+					  tempBitmap.Save (GetThumbnailPath (currentSubscription, dateID));
+					  thumbnailStream.Close();
+            picture.Image = tempBitmap;
+				  }
+				  catch (Exception ex)
+				  {
+					  ex.ToString();
+					  picture.Image = null;
+            loadSuccess = false;
+				  }
+        }
+        else
+        {
+          loadSuccess = false;
+          picture.Image = null;
+        }
+		  }
+      else
+      {
+        // Bitmap(string) keeps the file open while the image is in use.
+        picture.Image = new Bitmap (thumbnailFilename);
+      }
+
+	    // Only display if the image was loaded successfully
+      if (loadSuccess)
+      {
+		    picture.Visible = true;
+		    // The date ID stored in Tag lets click handlers tell which day was picked.
+		    picture.Tag = dateID;
+
+		    // Set thumbnail tooltip
+		    if (toolTip != null)
+			    TooltipHelper.SetToolTip (picture, "" + Dates.GetDateFromID (dateID).DayOfWeek + " " + Dates.FormatLongDate (Dates.GetDateFromID (dateID)), toolTip);
+
+		    // Set thumbnail title
+		    if (labelButton != null)
+		    {
+			    labelButton.Visible   = true;
+          labelButton.Tag = dateID;
+
+			    if (labelText.Length > 0)
+				    labelButton.Text = labelText;
+			    else
+			    { 
+				    // Today and yesterday are worked out from the local clock. Older days show
+				    // month and day, for example "Jun 22nd".
+				    if (dateID == Dates.GetIDFromDate (DateTime.Now))
+					    labelButton.Text = "Today";
+				    else if (dateID == Dates.GetIDFromDate (DateTime.Now.AddDays (-1)))
+					    labelButton.Text = "Yesterday";
+				    else
+					    labelButton.Text = String.Format ("{0:MMM} {1:dd}",
+																					        Dates.GetDateFromID (dateID),
+																					        Dates.GetNumberExtension (Dates.GetDateFromID (dateID).Day));
+			    }
+		    }
+      }
+
+      return loadSuccess;
+    }
+
+
+		/// <summary>
+		/// Checks to see if the specified thumbnail is in cache
+		/// </summary>
+		/// <param name="subscription"></param>
+		/// <param name="dateID"></param>
+		/// <returns>Local path to thumbnail if found, null if not found</returns>
+		public static string CheckThumbnailPath (SubscriptionInstance subscription, string dateID)
+		{
+			// The path is relative to the current working directory, so the cache moves if that
+			// directory changes.
+			String directory = ".\\thumbs\\" + subscription.ShortName;
+			String thumbnail = directory + "\\" + dateID + ".png";
+
+			// Ensure directory is created
+			StatePersistence.VerifyDirectory (directory);
+
+			// Return path to thumbnail if found
+			if (File.Exists (thumbnail))
+				return thumbnail;
+
+			else
+				return null;
+		}
+
+
+		/// <summary>
+		/// Returns the path where a thumbnail should be saved
+		/// </summary>
+		/// <param name="subscription"></param>
+		/// <param name="dateID"></param>
+		/// <returns></returns>
+		public static string GetThumbnailPath (SubscriptionInstance subscription, string dateID)
+		{
+			// This builds the same path as CheckThumbnailPath and must stay in step with it, or
+			// saved thumbnails will never be found.
+			String directory = ".\\thumbs\\" + subscription.ShortName;
+			String thumbnail = directory + "\\" + dateID + ".png";
+
+			// Ensure directory is created
+			StatePersistence.VerifyDirectory (directory);
+
+			return thumbnail;
+		}
+
+
+		public static void CleanThumbnailsDirectory()
+		{
+		}
+	}
+}
