@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using ComicTray;
-using ComicTray.Gui;
 
 namespace ComicTray.Components
 {

@@ -25,6 +25,11 @@ namespace ComicTray.Components
 				{
 					result = result.Substring(6,result.Length-6);
 				}
+				else if (result.StartsWith("file:"))
+				{
+					// Mono gives "file:/dir"
+					result = result.Substring(5,result.Length-5);
+				}
 				return (result+"").Trim();
 			}
 		}

@@ -186,8 +186,7 @@ namespace ComicTray.Data
                     element.AppendChild(elementFromImageGroup((ImageGroup)o, xmlDoc));
                 }
             }
-            // The messages element is named "messsages", but parseUserStatus reads only
-            // "messages", so saved messages are not reloaded from this file.
+            // Messages are saved under "messages", the element parseUserStatus reads back.
             element.AppendChild(createUserStatusXML(xmlDoc));
             xmlDoc.Save(filePath);
         }
@@ -381,7 +380,7 @@ namespace ComicTray.Data
 
 		private XmlElement buildMessagesXML(XmlDocument xmlDoc)
 		{
-			XmlElement resultElement = xmlDoc.CreateElement("messsages");
+			XmlElement resultElement = xmlDoc.CreateElement("messages");
 			foreach (MessageInstance message in Messages)
 			{
 				XmlElement messageElement = xmlDoc.CreateElement("message");

@@ -51,8 +51,8 @@ namespace ComicTray.Data
             messageElement.SetAttribute("url", this.MessageURL);
             messageElement.SetAttribute("subscriptionid", this.SubscriptionID.ToString());
             messageElement.SetAttribute("comicdate", this.ComicDate);
-            // The id attribute is never written here, yet CreateFromNode requires it, so callers
-            // must set "id" themselves or the reloaded message is dropped.
+            // CreateFromNode requires the id, without it the reloaded message is dropped.
+            messageElement.SetAttribute("id", this.MessageID.ToString());
             messageElement.SetAttribute("sent", this.SentDate.ToString());
         }
 
