@@ -341,7 +341,7 @@ namespace ComicTray.Client
 		{
 			try
 			{
-				ComicWebServices.ExternalComicWebServices webServices = new ComicWebServices.ExternalComicWebServices();
+				Data.ComicWebServices.ExternalComicWebServices webServices = new Data.ComicWebServices.ExternalComicWebServices();
 				string response = webServices.RefreshComicEvents(User.Singleton.UniqueUserHash,subscription.SubscriptionID);
 				BookmarkList.Singleton.LoadSharedBookmarksForSubscription(subscription.SubscriptionID,response);
 
