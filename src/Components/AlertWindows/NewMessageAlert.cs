@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using LybraWindows;
 using ComicTray.Client;
 using Lybra.Forms.Controls;
 using ComicTray.Data;
