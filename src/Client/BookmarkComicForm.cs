@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Lybra.Forms.Controls;
 using Microsoft.Win32;
 using IEControl;
-using SHDocVw;
 using ComicTray.Data;
 using ComicTray.Utility;
 #endregion

@@ -8,7 +8,6 @@ using ComicTray.Data;
 using ComicTray.Utility;
 using ComicTray.Client;
 using ComicTray.Components;
-using ComicTray.Win32;
 using ColorProgressBar;
 
 namespace ComicTray.Client

@@ -7,7 +7,6 @@ namespace ComicTray.Client
 	using System.Threading;
 	using System.ComponentModel;
 	using System.Windows.Forms;
-	using Lybra;
 	using ComicTray.Data;
 	using ComicTray.Utility;
 

@@ -7,14 +7,11 @@ using System.IO;
 using System.Threading;
 using System.Xml;
 
-using Lybra.Forms;
 
 using ComicTray.Data;
 using ComicTray.Data.ComicWebServices;
 using ComicTray.Utility;
-using Lybra.Utility;
 using ComicTray.Components;
-using ComicTray.Client.Dialogs;
 
 namespace ComicTray.Client
 {

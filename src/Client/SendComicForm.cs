@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using ComicTray.Data;
 using ComicTray.Data.ComicWebServices;
-using ComicTray.Batch;
 using ComicTray.Utility;
 
 namespace ComicTray.Client

@@ -1,0 +1,26 @@
+using System;
+using System.Diagnostics;
+
+namespace ComicTray.Utility
+{
+	/// <summary>
+	/// Calls into the system
+	/// </summary>
+	public class NativeMethods
+	{
+		/// <summary>
+		/// Opens the URL in the outside web browser
+		/// </summary>
+		public static void OpenIE(string url)
+		{
+			try
+			{
+				Process.Start(url);
+			}
+			catch (Exception ex)
+			{
+				ErrorLog.Log("Unable to open the browser at " + url, ex);
+			}
+		}
+	}
+}
