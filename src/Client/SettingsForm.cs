@@ -1398,11 +1398,11 @@ namespace ComicTray.Client
 		{
 			try
 			{
-				// Keeps the part from the last backslash on, then drops that backslash and the
-				// extension. Example: "C:\app\icons\red.png" with length 4 gives "\red.png", then
-				// Substring(1, 8 - 1 - 4) gives "red". A path with no backslash makes LastIndexOf
+				// Keeps the part from the last directory separator on, then drops that separator and
+				// the extension. Example: "C:\app\icons\red.png" with length 4 gives "\red.png", then
+				// Substring(1, 8 - 1 - 4) gives "red". A path with no separator makes LastIndexOf
 				// return -1 and Substring throw, so the name comes back as "" and callers skip it.
-				string fixedFileName = pngFileName.Substring(pngFileName.LastIndexOf("\\"));
+				string fixedFileName = pngFileName.Substring(pngFileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
 				return fixedFileName.Substring(1, fixedFileName.Length - 1 - fileTypeLength);
 			}
 			catch (Exception exc)

@@ -120,8 +120,8 @@ namespace ComicTray.Data
 		{
 			// The path is relative to the current working directory, so the cache moves if that
 			// directory changes.
-			String directory = ".\\thumbs\\" + subscription.ShortName;
-			String thumbnail = directory + "\\" + dateID + ".png";
+			String directory = Path.Combine ("thumbs", subscription.ShortName);
+			String thumbnail = Path.Combine (directory, dateID + ".png");
 
 			// Ensure directory is created
 			StatePersistence.VerifyDirectory (directory);
@@ -145,8 +145,8 @@ namespace ComicTray.Data
 		{
 			// This builds the same path as CheckThumbnailPath and must stay in step with it, or
 			// saved thumbnails will never be found.
-			String directory = ".\\thumbs\\" + subscription.ShortName;
-			String thumbnail = directory + "\\" + dateID + ".png";
+			String directory = Path.Combine ("thumbs", subscription.ShortName);
+			String thumbnail = Path.Combine (directory, dateID + ".png");
 
 			// Ensure directory is created
 			StatePersistence.VerifyDirectory (directory);
@@ -155,8 +155,39 @@ namespace ComicTray.Data
 		}
 
 
+		/// <summary>
+		/// Keeps the thumbnails cache within Config.CacheThumbnailsSize megabytes, oldest files out
+		/// first, and empties it when Config.CacheThumbnails is off
+		/// </summary>
 		public static void CleanThumbnailsDirectory()
 		{
+			try
+			{
+				DirectoryInfo directory = new DirectoryInfo("thumbs");
+				if (!directory.Exists)
+					return;
+
+				FileInfo[] files = directory.GetFiles("*.png", SearchOption.AllDirectories);
+				DateTime[] ages = new DateTime[files.Length];
+				long total = 0;
+				for (int i = 0; i < files.Length; i++)
+				{
+					ages[i] = files[i].LastWriteTime;
+					total += files[i].Length;
+				}
+				Array.Sort(ages, files);
+
+				long limit = Config.Singleton.CacheThumbnails ? (long)Config.Singleton.CacheThumbnailsSize * 1024 * 1024 : 0;
+				for (int i = 0; i < files.Length && total > limit; i++)
+				{
+					total -= files[i].Length;
+					files[i].Delete();
+				}
+			}
+			catch (Exception ex)
+			{
+				ErrorLog.Log("Unable to clean the thumbnails directory", ex);
+			}
 		}
 	}
 }

@@ -1,0 +1,144 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using ComicTray.Client;
+using ComicTray.Components;
+using ComicTray.Data;
+using ComicTray.Utility;
+using Xunit;
+
+namespace ComicTray.Tests
+{
+	/// <summary>
+	/// The jobs of the tray program, its viewer and its archive, against the stand-in server
+	/// </summary>
+	[Collection("server")]
+	public class ClientTests : IDisposable
+	{
+		private ComicTrayMain main;
+
+		public ClientTests()
+		{
+			DataTests.ResetState();
+			Config.Singleton.CheckForNewComicsOnStartup = false;
+			Config.Singleton.CheckForUpdatesOnStartup = false;
+			Config.Singleton.ShowPopupsForComics = false;
+			Config.Singleton.ShowPopupsForMessages = false;
+			SubscriptionList.Singleton.LoadFromXML(new ComicTray.Data.ComicWebServices.ExternalComicWebServices().GetSubscriptions(User.Singleton.UniqueUserHash));
+			main = new ComicTrayMain();
+		}
+
+		public void Dispose()
+		{
+			foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
+			{
+				form.Dispose();
+			}
+			main.Dispose();
+			DataTests.ResetState();
+			Config.Singleton.CacheThumbnails = true;
+			Config.Singleton.CacheThumbnailsSize = 5;
+		}
+
+		private void subscribe(int subscriptionID)
+		{
+			SubscriptionList.Singleton.ActiveSubscriptions.Add(SubscriptionList.FindSubscription(subscriptionID, SubscriptionList.Singleton.AvailableSubscriptions));
+		}
+
+		[Fact]
+		public void RefreshBringsStripsIntoTheMenuAndKeepsReadFlags()
+		{
+			subscribe(5);
+			main.RefreshImages();
+			string today = Dates.GetIDFromDate(DateTime.Today);
+			Assert.True(Pump.Until(delegate { return main.ImageMenuManager.FindImage(main.MainMenu, 5, today) != null; }));
+			GroupMenuItem group = (GroupMenuItem)main.MainMenu.MenuItems[0];
+			Assert.Equal("Space Cats (7)", group.Text);
+
+			ImageMenuItem item = main.ImageMenuManager.FindImage(main.MainMenu, 5, today);
+			item.MenuImage.IsRead = true;
+			main.RefreshImages();
+			Assert.True(Pump.Until(delegate { return main.ImageMenuManager.FindImage(main.MainMenu, 5, today) != item; }));
+			Assert.True(main.ImageMenuManager.FindImage(main.MainMenu, 5, today).Checked);
+			Assert.Equal("Space Cats (6)", main.MainMenu.MenuItems[0].Text);
+			Assert.Null(main.ImageMenuManager.FindImage(main.MainMenu, 4, today));
+		}
+
+		[Fact]
+		public void AStripOpensInTheViewerWithItsNeighbours()
+		{
+			subscribe(5);
+			string date = Dates.GetIDFromDate(DateTime.Today.AddDays(-3));
+			ComicViewer.OpenComic(5, date);
+
+			ComicBrowser browser = (ComicBrowser)Pump.Find(ComicViewer.ComicWindow, "browserPanel");
+			Assert.Equal(AvailableImages.Singleton.BuildURL(5, date), browser.Html.LocationURL);
+			Control back = Pump.Find(ComicViewer.ComicWindow, "backButton");
+			Control forward = Pump.Find(ComicViewer.ComicWindow, "forwardButton");
+			Assert.True(Pump.Until(delegate { return back.Enabled && forward.Enabled; }));
+			Assert.Equal(Dates.GetIDFromDate(DateTime.Today.AddDays(-4)), browser.PreviousDate);
+			Assert.Equal(Dates.GetIDFromDate(DateTime.Today.AddDays(-2)), browser.NextDate);
+			Assert.True(File.Exists(Thumbnails.GetThumbnailPath(SubscriptionList.FindSubscription(5, SubscriptionList.Singleton.ActiveSubscriptions), browser.PreviousDate)));
+		}
+
+		[Fact]
+		public void TheArchiveLaysOutTheMonthAndLoadsThePublishingDays()
+		{
+			// Office Hours is published Monday to Friday; November 2026 starts on a Sunday
+			SubscriptionInstance office = SubscriptionList.FindSubscription(3, SubscriptionList.Singleton.AvailableSubscriptions);
+			CalendarForm calendar = CalendarForm.OpenCalendar(office, "20261111");
+			Assert.True(Pump.Until(delegate { return "20261130".Equals(Pump.Find(calendar, "week6MonPicture").Tag); }));
+			Assert.True(Pump.Until(delegate { return !Pump.Find(calendar, "week6TuePicture").Visible; }));
+			Assert.Equal("20261102", Pump.Find(calendar, "week2MonPicture").Tag);
+			Assert.Equal("20261106", Pump.Find(calendar, "week2FriPicture").Tag);
+			Assert.Null(Pump.Find(calendar, "week2SatPicture").Tag);
+			Assert.True(Pump.Find(calendar, "week1SunPicture").Visible);
+			Assert.Null(Pump.Find(calendar, "week1SunPicture").Tag);
+			Assert.False(Pump.Find(calendar, "week1MonPicture").Visible);
+		}
+
+		[Fact]
+		public void TrustedUsersEditedInTheirFormDecideWhichMessagesAreKept()
+		{
+			Config.Singleton.AllowReceivingOnlyFromTrusted = true;
+			TrustedUsersForm form = new TrustedUsersForm();
+			form.Show();
+			Pump.Find(form, "userText").Text = "friend";
+			((Button)Pump.Find(form, "addButton")).PerformClick();
+			((Button)Pump.Find(form, "okButton")).PerformClick();
+			Assert.Equal(new object[] { "friend" }, Config.Singleton.TrustedUserList.ToArray());
+
+			form = new TrustedUsersForm();
+			form.Show();
+			Pump.Find(form, "userText").Text = "stranger";
+			((Button)Pump.Find(form, "addButton")).PerformClick();
+			form.Close();
+			Assert.Equal(1, Config.Singleton.TrustedUserList.Count);
+
+			SubscriptionList.Singleton.LoadFromXML(DataTests.SubscriptionsXML);
+			Assert.Equal(1, AvailableImages.Singleton.Messages.Count);
+			Assert.Equal("friend", ((MessageInstance)AvailableImages.Singleton.Messages[0]).MessageFrom);
+		}
+
+		[Fact]
+		public void TheThumbnailCacheIsTrimmedOldestFirst()
+		{
+			string folder = Path.Combine(Path.Combine(Directory.GetCurrentDirectory(), "thumbs"), "trim");
+			Directory.CreateDirectory(folder);
+			string[] names = { "old.png", "middle.png", "new.png" };
+			for (int i = 0; i < names.Length; i++)
+			{
+				string file = Path.Combine(folder, names[i]);
+				File.WriteAllBytes(file, new byte[600 * 1024]);
+				File.SetLastWriteTime(file, DateTime.Now.AddDays(i - 3));
+			}
+			Config.Singleton.CacheThumbnailsSize = 1;
+			Thumbnails.CleanThumbnailsDirectory();
+			Assert.Equal(new string[] { Path.Combine(folder, "new.png") }, Directory.GetFiles(folder));
+
+			Config.Singleton.CacheThumbnails = false;
+			Thumbnails.CleanThumbnailsDirectory();
+			Assert.Empty(Directory.GetFiles(folder));
+		}
+	}
+}

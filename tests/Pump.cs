@@ -1,0 +1,29 @@
+using System;
+using System.Windows.Forms;
+
+namespace ComicTray.Tests
+{
+	/// <summary>
+	/// Lets the forms of a test run until a condition holds
+	/// </summary>
+	public class Pump
+	{
+		public delegate bool Condition();
+
+		public static bool Until(Condition condition)
+		{
+			DateTime end = DateTime.Now.AddSeconds(20);
+			while (!condition() && DateTime.Now < end)
+			{
+				Application.DoEvents();
+				System.Threading.Thread.Sleep(20);
+			}
+			return condition();
+		}
+
+		public static Control Find(Control parent, string name)
+		{
+			return parent.Controls.Find(name, true)[0];
+		}
+	}
+}
