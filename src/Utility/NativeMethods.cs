@@ -9,13 +9,16 @@ namespace ComicTray.Utility
 	public class NativeMethods
 	{
 		/// <summary>
-		/// Opens the URL in the outside web browser
+		/// Opens the URL in the outside web browser; on Unix through xdg-open
 		/// </summary>
 		public static void OpenIE(string url)
 		{
 			try
 			{
-				Process.Start(url);
+				if (Environment.OSVersion.Platform == PlatformID.Unix)
+					Process.Start("xdg-open", url);
+				else
+					Process.Start(url);
 			}
 			catch (Exception ex)
 			{

@@ -174,7 +174,7 @@ namespace ComicServer
 		/// </summary>
 		private static byte[] draw(Comic comic, DateTime date, bool thumbnail)
 		{
-			int width = thumbnail ? 80 : 600, height = thumbnail ? 60 : 200;
+			int width = thumbnail ? 72 : 600, height = thumbnail ? 72 : 200;
 			Bitmap bitmap = new Bitmap(width, height);
 			Graphics g = Graphics.FromImage(bitmap);
 			g.Clear(Color.White);
