@@ -4,7 +4,6 @@ namespace ComicTray.Client
 	using System.Text.RegularExpressions;
 	using System.Windows.Forms;
 	using Lybra.Forms.Controls;
-	using ComicTray.Utility;
 
 	/// <summary>
 	/// The panel of the viewer that shows the strip in the browser control, with its back and
@@ -47,10 +46,6 @@ namespace ComicTray.Client
 			this.progress = progress;
 			this.backButton.Click += new EventHandler(this.backButton_Click);
 			this.forwardButton.Click += new EventHandler(this.forwardButton_Click);
-			TooltipHelper.SetToolTip(back, "Previous Comic", toolTips);
-			TooltipHelper.SetToolTip(forward, "Next Comic", toolTips);
-			TooltipHelper.SetToolTip(stop, "Stop", toolTips);
-			TooltipHelper.SetToolTip(refresh, "Refresh", toolTips);
 			this.SetBackForwardButtons();
 		}
 
