@@ -22,6 +22,10 @@ namespace ComicTray.Client
 		public ContextMenu MainMenu = new ContextMenu();
 
 		private NotifyIcon trayIcon = new NotifyIcon();
+		/// <summary>
+		/// The Config.SelectedIcon that the tray icon was loaded from
+		/// </summary>
+		private string trayIconName = null;
 		private System.Windows.Forms.Timer refreshTimer = new System.Windows.Forms.Timer();
 		private Thread refreshThread = null;
 
@@ -107,20 +111,25 @@ namespace ComicTray.Client
 		}
 
 		/// <summary>
-		/// Shows the chosen tray icon, and the number of unread strips in its text when asked
+		/// Shows the chosen tray icon (loaded again only when the choice changes), and the number of
+		/// unread strips in its text when asked
 		/// </summary>
 		public void UpdateTrayIcon()
 		{
-			try
+			if (Config.Singleton.SelectedIcon != this.trayIconName)
 			{
-				string iconPath = Path.Combine(Path.Combine(StatePersistence.ApplicationFilePath, "icons"), Config.Singleton.SelectedIcon + ".png");
-				Bitmap iconImage = new Bitmap(iconPath);
-				this.trayIcon.Icon = Icon.FromHandle(iconImage.GetHicon());
-				iconImage.Dispose();
-			}
-			catch (Exception ex)
-			{
-				ErrorLog.Log("Unable to load the tray icon " + Config.Singleton.SelectedIcon, ex);
+				try
+				{
+					string iconPath = Path.Combine(Path.Combine(StatePersistence.ApplicationFilePath, "icons"), Config.Singleton.SelectedIcon + ".png");
+					Bitmap iconImage = new Bitmap(iconPath);
+					this.trayIcon.Icon = Icon.FromHandle(iconImage.GetHicon());
+					iconImage.Dispose();
+					this.trayIconName = Config.Singleton.SelectedIcon;
+				}
+				catch (Exception ex)
+				{
+					ErrorLog.Log("Unable to load the tray icon " + Config.Singleton.SelectedIcon, ex);
+				}
 			}
 			int unread = AvailableImages.Singleton.Available.CountUnread();
 			if (Config.Singleton.ShowUnreadComicsInTray && unread > 0)
