@@ -19,7 +19,10 @@ namespace ComicTray.Client
 	{
 		public static ComicTrayMain MainForm = null;
 		public ImageMenuManager ImageMenuManager = new ImageMenuManager();
-		public ContextMenu MainMenu = new ContextMenu();
+		/// <summary>
+		/// The tray menu; each rebuild makes a new one, so that a menu still open is never emptied
+		/// </summary>
+		public ContextMenu MainMenu = null;
 
 		private NotifyIcon trayIcon = new NotifyIcon();
 		/// <summary>
@@ -36,6 +39,8 @@ namespace ComicTray.Client
 		public static void Main()
 		{
 			new StatePersistence().LoadStateFromFile();
+			// The ID is read here, once, before the refresh thread and the version check both ask for it
+			User user = User.Singleton;
 			new ComicTrayMain();
 			Application.Run();
 		}
@@ -44,7 +49,6 @@ namespace ComicTray.Client
 		{
 			MainForm = this;
 			this.CreateHandle();
-			this.trayIcon.ContextMenu = this.MainMenu;
 			this.trayIcon.DoubleClick += new EventHandler(this.trayIcon_DoubleClick);
 			this.refreshTimer.Tick += new EventHandler(this.refreshTimer_Tick);
 			this.UpdateMainMenu();
@@ -73,7 +77,7 @@ namespace ComicTray.Client
 		/// </summary>
 		public void UpdateMainMenu()
 		{
-			this.MainMenu.MenuItems.Clear();
+			this.MainMenu = new ContextMenu();
 			this.ImageMenuManager.AddImageGroups(this.MainMenu, AvailableImages.Singleton.Available,
 				new EventHandler(this.imageMenuItem_Click), new EventHandler(this.markAllAsReadMenuItem_Click));
 
@@ -106,6 +110,7 @@ namespace ComicTray.Client
 			this.MainMenu.MenuItems.Add("About...", new EventHandler(this.aboutMenuItem_Click));
 			this.MainMenu.MenuItems.Add("-");
 			this.MainMenu.MenuItems.Add("Exit", new EventHandler(this.exitMenuItem_Click));
+			this.trayIcon.ContextMenu = this.MainMenu;
 
 			this.UpdateTrayIcon();
 		}
