@@ -425,6 +425,19 @@ namespace ComicTray.Client
 				}
 				return;
 			}
+			this.Invoke(new showThumbnailsDelegate(this.showThumbnails), new object[] { thumbnails });
+
+			// Runs only after a successful fetch; a failed web call returns earlier.
+			Thumbnails.CleanThumbnailsDirectory();
+		}
+
+		private delegate void showThumbnailsDelegate(string thumbnails);
+
+		/// <summary>
+		/// Fills the ratings and the thumbnails from the list, on the thread that owns the controls
+		/// </summary>
+		private void showThumbnails(string thumbnails)
+		{
 			XmlTextReader reader = new XmlTextReader(new StringReader(thumbnails));
 			reader.WhitespaceHandling = WhitespaceHandling.None;
 			reader.XmlResolver = null;
@@ -475,9 +488,6 @@ namespace ComicTray.Client
 
 				reader.Close();
 			}
-
-			// Runs only after a successful fetch; a failed web call returns earlier.
-			Thumbnails.CleanThumbnailsDirectory();
 		}
 
 		private void loadThumbnailsFromXML(XmlNode thumbnailsNode, bool loadFromWeb)

@@ -47,7 +47,15 @@ namespace IEControl
 			{
 				this.BeforeNavigate(this, EventArgs.Empty);
 			}
-			this.request = WebRequest.Create(url);
+			try
+			{
+				this.request = WebRequest.Create(url);
+			}
+			catch (Exception e)
+			{
+				this.show(number, null, "The page cannot be displayed: " + e.Message);
+				return;
+			}
 			WebRequest current = this.request;
 			Thread thread = new Thread(delegate() { this.fetch(current, number); });
 			thread.IsBackground = true;

@@ -75,6 +75,7 @@ namespace Lybra.Forms.Controls
 			set { this.image = value; this.Invalidate(); }
 		}
 
+		protected override void OnTextChanged(EventArgs e) { this.Invalidate(); base.OnTextChanged(e); }
 		protected override void OnMouseEnter(EventArgs e) { this.hover = true; this.Invalidate(); base.OnMouseEnter(e); }
 		protected override void OnMouseLeave(EventArgs e) { this.hover = false; this.pressed = false; this.Invalidate(); base.OnMouseLeave(e); }
 		protected override void OnMouseDown(MouseEventArgs e) { this.pressed = true; this.Invalidate(); base.OnMouseDown(e); }
@@ -108,7 +109,7 @@ namespace Lybra.Forms.Controls
 			{
 				e.Graphics.TextRenderingHint = (TextRenderingHint)Math.Min((int)this.TextQuality, 5);
 				Size size = Size.Ceiling(e.Graphics.MeasureString(this.Text, this.Font));
-				Color fore = (this.hover && !this.HoverForeColor.IsEmpty) ? this.HoverForeColor : this.ForeColor;
+				Color fore = (this.hover && this.HoverForeColor.A > 0) ? this.HoverForeColor : this.ForeColor;
 				Brush brush = new SolidBrush(this.Enabled ? fore : SystemColors.GrayText);
 				e.Graphics.DrawString(this.Text, this.Font, brush, GradientPainter.Place(this.ClientRectangle, size, this.TextAlign).Location);
 				brush.Dispose();
