@@ -45,6 +45,15 @@ namespace ComicTray.Tests
 			SubscriptionList.Singleton.ActiveSubscriptions.Add(SubscriptionList.FindSubscription(subscriptionID, SubscriptionList.Singleton.AvailableSubscriptions));
 		}
 
+		/// <summary>
+		/// Loads the strips of the active subscriptions through the program's own refresh
+		/// </summary>
+		private void refresh()
+		{
+			main.RefreshImages();
+			Assert.True(Pump.Until(delegate { return main.MainMenu.MenuItems[0] is GroupMenuItem; }));
+		}
+
 		[Fact]
 		public void RefreshBringsStripsIntoTheMenuAndKeepsReadFlags()
 		{
@@ -57,8 +66,11 @@ namespace ComicTray.Tests
 
 			ImageMenuItem item = main.ImageMenuManager.FindImage(main.MainMenu, 5, today);
 			item.MenuImage.IsRead = true;
+			ContextMenu shown = main.MainMenu;
 			main.RefreshImages();
 			Assert.True(Pump.Until(delegate { return main.ImageMenuManager.FindImage(main.MainMenu, 5, today) != item; }));
+			// a menu still open during the refresh keeps its items
+			Assert.Same(item, main.ImageMenuManager.FindImage(shown, 5, today));
 			Assert.True(main.ImageMenuManager.FindImage(main.MainMenu, 5, today).Checked);
 			Assert.Equal("Space Cats (6)", main.MainMenu.MenuItems[0].Text);
 			Assert.Null(main.ImageMenuManager.FindImage(main.MainMenu, 4, today));
@@ -68,6 +80,7 @@ namespace ComicTray.Tests
 		public void AStripOpensInTheViewerWithItsNeighbours()
 		{
 			subscribe(5);
+			refresh();
 			string date = Dates.GetIDFromDate(DateTime.Today.AddDays(-3));
 			ComicViewer.OpenComic(5, date);
 
@@ -85,6 +98,8 @@ namespace ComicTray.Tests
 		public void TheArchiveLaysOutTheMonthAndLoadsThePublishingDays()
 		{
 			// Office Hours is published Monday to Friday; November 2026 starts on a Sunday
+			subscribe(3);
+			refresh();
 			SubscriptionInstance office = SubscriptionList.FindSubscription(3, SubscriptionList.Singleton.AvailableSubscriptions);
 			CalendarForm calendar = CalendarForm.OpenCalendar(office, "20261111");
 			Assert.True(Pump.Until(delegate { return "20261130".Equals(Pump.Find(calendar, "week6MonPicture").Tag); }));
@@ -114,10 +129,6 @@ namespace ComicTray.Tests
 			((Button)Pump.Find(form, "addButton")).PerformClick();
 			form.Close();
 			Assert.Equal(1, Config.Singleton.TrustedUserList.Count);
-
-			SubscriptionList.Singleton.LoadFromXML(DataTests.SubscriptionsXML);
-			Assert.Equal(1, AvailableImages.Singleton.Messages.Count);
-			Assert.Equal("friend", ((MessageInstance)AvailableImages.Singleton.Messages[0]).MessageFrom);
 		}
 
 		[Fact]

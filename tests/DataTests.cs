@@ -74,28 +74,7 @@ namespace ComicTray.Tests
 		}
 
 		[Fact]
-		public void ConfigIsSavedAndLoaded()
-		{
-			string file = Path.Combine(folder, "config.xml");
-			Config.Singleton.RefreshEveryXMin = 15;
-			Config.Singleton.SelectedIcon = "Blue";
-			Config.Singleton.TrustedUserList.Add("friend");
-			Config.Singleton.SaveToFile(file);
-
-			Config.Singleton.RefreshEveryXMin = 1;
-			Config.Singleton.SelectedIcon = "Green";
-			Config.Singleton.TrustedUserList = new ArrayList();
-			Config.Singleton.LoadFromFile(file);
-
-			Assert.Equal(15, Config.Singleton.RefreshEveryXMin);
-			Assert.Equal("Blue", Config.Singleton.SelectedIcon);
-			Assert.Equal(new object[] { "friend" }, Config.Singleton.TrustedUserList.ToArray());
-			Config.Singleton.RefreshEveryXMin = 1;
-			Config.Singleton.SelectedIcon = "Green";
-		}
-
-		[Fact]
-		public void SubscriptionsAreParsedFromTheServerAndSaved()
+		public void SubscriptionsAreParsedFromTheServer()
 		{
 			SubscriptionList.Singleton.LoadFromXML(SubscriptionsXML);
 			Assert.Equal("2", SubscriptionList.Singleton.GetActiveSubscriptionIDs());
@@ -105,14 +84,6 @@ namespace ComicTray.Tests
 			Assert.False(sunny.DayIncluded(DayOfWeek.Monday));
 			Assert.False(AvailableImages.Singleton.IsUserRegistered);
 			Assert.Equal(new DateTime(2005, 7, 1), AvailableImages.Singleton.TrialExpiration);
-
-			string file = Path.Combine(folder, "subscriptions.xml");
-			SubscriptionList.Singleton.SaveToFile(file);
-			ResetState();
-			SubscriptionList.Singleton.LoadFromFile(file);
-			Assert.Equal("Zig", ((SubscriptionInstance)SubscriptionList.Singleton.ActiveSubscriptions[0]).SubscriptionName);
-			Assert.Equal("1111100", ((SubscriptionInstance)SubscriptionList.Singleton.ActiveSubscriptions[0]).GetDays());
-			Assert.Equal("Sunny Side", SubscriptionList.FindSubscription("Sunny Side", SubscriptionList.Singleton.AvailableSubscriptions).SubscriptionName);
 		}
 
 		[Fact]

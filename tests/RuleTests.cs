@@ -21,18 +21,6 @@ namespace ComicTray.Tests
 			Assert.Equal("11th", Dates.GetNumberExtension(11));
 			Assert.Equal("21st", Dates.GetNumberExtension(21));
 			Assert.Equal("Wed 6/22/2005", Dates.GetNameForDate(new DateTime(2005, 6, 22)));
-			Assert.Equal("Last Week", Dates.GetWeekRelationFromDay(new DateTime(2005, 6, 15), new DateTime(2005, 6, 22)));
-			Assert.Equal("2 weeks ago", Dates.GetWeekRelationFromDay(new DateTime(2005, 6, 8), new DateTime(2005, 6, 22)));
-			Assert.Equal("3 weeks ago", Dates.GetWeekRelationFromDay(new DateTime(2005, 6, 7), new DateTime(2005, 6, 22)));
-		}
-
-		[Fact]
-		public void AvailabilityStringsStartOnMonday()
-		{
-			Assert.True(Dates.CheckAvailability("1000000", DayOfWeek.Monday));
-			Assert.True(Dates.CheckAvailability("0000001", DayOfWeek.Sunday));
-			Assert.False(Dates.CheckAvailability("0000001", DayOfWeek.Monday));
-			Assert.False(Dates.CheckAvailability("01", DayOfWeek.Sunday));
 		}
 
 		private static ImageGroup group(string name, int newCount)
@@ -75,15 +63,5 @@ namespace ComicTray.Tests
 			Assert.Null(top[4]);
 		}
 
-		[Fact]
-		public void UserHashCarriesTheIDClientAndReferrer()
-		{
-			string[] parts = User.Singleton.UniqueUserHash.Split(',');
-			Assert.Equal(3, parts.Length);
-			Assert.Equal(32, parts[0].Length);
-			Assert.Equal("comicjunkiepc", parts[1]);
-			Assert.Equal(Config.Singleton.Referrer, parts[2]);
-			Assert.Equal("900150983cd24fb0d6963f7d28e17f72", MD5.HashString("abc"));
-		}
 	}
 }

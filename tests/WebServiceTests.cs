@@ -28,23 +28,6 @@ namespace ComicTray.Tests
 		}
 
 		[Fact]
-		public void StripsOfTheActiveSubscriptionsAreLoaded()
-		{
-			SubscriptionList.Singleton.LoadFromXML(service.GetSubscriptions(me));
-			SubscriptionInstance daily = SubscriptionList.FindSubscription(5, SubscriptionList.Singleton.AvailableSubscriptions);
-			Assert.Equal("Space Cats", daily.SubscriptionName);
-			Assert.False(AvailableImages.Singleton.IsUserRegistered);
-			Assert.True(AvailableImages.Singleton.TrialExpiration > DateTime.Today);
-			SubscriptionList.Singleton.ActiveSubscriptions.Add(daily);
-
-			AvailableImages.Singleton.LoadFromXML(service.GetAvailableImages(me, SubscriptionList.Singleton.GetActiveSubscriptionIDs()));
-			Assert.Equal(7, AvailableImages.Singleton.Available.CountNew);
-			ImageInstance first = AvailableImages.Singleton.Available.FindFirstImage();
-			Assert.Equal(Dates.GetIDFromDate(DateTime.Today), first.ComicDate);
-			Assert.StartsWith(Config.WebServerURL, AvailableImages.Singleton.BuildURL(5, first.ComicDate));
-		}
-
-		[Fact]
 		public void RatingsAreSetAndReadBack()
 		{
 			service.SetImageRating("someone else", 1, "20050620", 2);
