@@ -182,12 +182,9 @@ using System;using System.Windows.Forms;using Genghis.Windows.Forms;namespace Co
 
                     ComicTray.Client.ComicViewer.OpenComic(image.SubscriptionID, image.ComicDate);
                                         
-                    //thread the refreshing, so you the see changes!
+                    //queue the refreshing on this form's thread, so the viewer shows first and you then see the changes!
                     this.lastClickedIndex = this.getLinkNumberFromControl(control) - 1;
-                    if(this.refreshThread != null)
-                        refreshThread.Abort();
-                    this.refreshThread = new System.Threading.Thread(new System.Threading.ThreadStart(this.RefreshItem));
-                    this.refreshThread.Start(); //call "RefreshItem()" in a new thread....
+                    this.BeginInvoke(new System.Windows.Forms.MethodInvoker(this.RefreshItem));
                 }
             } else {
                 ComicTray.Utility.ErrorLog.Log("NonControl object was sent to link_Click!");
@@ -330,7 +327,6 @@ using System;using System.Windows.Forms;using Genghis.Windows.Forms;namespace Co
         /// </summary>
         private System.ComponentModel.IContainer components = null;
         
-        private System.Threading.Thread refreshThread = null;
         private int lastClickedIndex = 0;
         
         //for tooltips

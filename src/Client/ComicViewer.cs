@@ -794,7 +794,7 @@ namespace ComicTray.Client
 			// 14. The viewer then stays alive for reuse through ComicWindow. Any other close, such
 			// as an application shutdown, proceeds normally. Any change to the call path into this
 			// handler shifts that frame depth.
-			if(st.FrameCount > 13 && st.GetFrame(14).GetMethod().Name == "WmSysCommand")
+			if(st.FrameCount > 14 && st.GetFrame(14).GetMethod().Name == "WmSysCommand")
 			{
 				e.Cancel = true;
 				this.Hide(); 
