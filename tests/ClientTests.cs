@@ -16,6 +16,7 @@ namespace ComicTray.Tests
 	public class ClientTests : IDisposable
 	{
 		private ComicTrayMain main;
+		private string live = Config.WebServerURL;
 
 		public ClientTests()
 		{
@@ -35,6 +36,8 @@ namespace ComicTray.Tests
 				form.Dispose();
 			}
 			main.Dispose();
+			Config.WebServerURL = live;
+			Config.Singleton.LoggedIn = false;
 			DataTests.ResetState();
 			Config.Singleton.CacheThumbnails = true;
 			Config.Singleton.CacheThumbnailsSize = 5;
@@ -129,6 +132,98 @@ namespace ComicTray.Tests
 			((Button)Pump.Find(form, "addButton")).PerformClick();
 			form.Close();
 			Assert.Equal(1, Config.Singleton.TrustedUserList.Count);
+		}
+
+		/// <summary>
+		/// Points the program at a port where nothing answers, as when the network is down
+		/// </summary>
+		private void serverDown()
+		{
+			Config.WebServerURL = "http://localhost:1/";
+		}
+
+		/// <summary>
+		/// Opens a modal dialog, clicks its button, and tells whether the dialog was still open
+		/// with the button given back once the call ended
+		/// </summary>
+		private bool keptOpen(Form dialog, string buttonName, MethodInvoker open)
+		{
+			bool buttonBack = false;
+			int ticks = 0;
+			Timer timer = new Timer();
+			timer.Interval = 100;
+			timer.Tick += delegate
+			{
+				Control button = Pump.Find(dialog, buttonName);
+				if (ticks++ == 0)
+				{
+					Pump.Click(button);
+				}
+				else if (button.Enabled || ticks > 200)
+				{
+					buttonBack = button.Enabled;
+					timer.Stop();
+					dialog.Close();
+				}
+			};
+			timer.Start();
+			open();
+			timer.Dispose();
+			return buttonBack;
+		}
+
+		[Fact]
+		public void ALoginOrLogoutThatFailsChangesNothing()
+		{
+			serverDown();
+			foreach (Form form in new Form[] { new LoginForm(), new SettingsForm(main) })
+			{
+				Config.Singleton.LoggedIn = false;
+				form.Show();
+				Pump.Find(form, "emailTextBox").Text = "me@example.com";
+				Control login = Pump.Find(form, "loginButton");
+				Pump.Click(login);
+				Assert.True(Pump.Until(delegate { return login.Enabled; }));
+				Assert.False(Config.Singleton.LoggedIn);
+				Assert.Equal("Login", login.Text);
+			}
+			Config.Singleton.LoggedIn = true;
+			LoginForm logout = new LoginForm();
+			logout.Show();
+			Control button = Pump.Find(logout, "loginButton");
+			Pump.Click(button);
+			Assert.True(Pump.Until(delegate { return button.Enabled; }));
+			Assert.True(Config.Singleton.LoggedIn);
+		}
+
+		[Fact]
+		public void ASendOrBookmarkThatFailsKeepsItsDialogOpen()
+		{
+			serverDown();
+			SubscriptionInstance office = SubscriptionList.FindSubscription(3, SubscriptionList.Singleton.AvailableSubscriptions);
+			SendComicForm send = new SendComicForm();
+			Pump.Find(send, "emailText").Text = "friend@example.com";
+			Assert.True(keptOpen(send, "sendComicButton", delegate { send.Open(null, office, "20261201"); }));
+
+			BookmarkComicForm bookmark = new BookmarkComicForm();
+			Pump.Find(bookmark, "titleText").Text = "Wedding";
+			((CheckBox)Pump.Find(bookmark, "submitBookmarkCheck")).Checked = true;
+			Assert.True(keptOpen(bookmark, "bookmarkComicButton", delegate { bookmark.Open(null, office, "20261201"); }));
+			Assert.Equal("Wedding", BookmarkList.Singleton.MyBookmarks.FindBookmark(3, "20261201").BookmarkName);
+		}
+
+		[Fact]
+		public void NotesAndSharedBookmarksThatFailToLoadCanBeRefreshed()
+		{
+			serverDown();
+			SubscriptionInstance office = SubscriptionList.FindSubscription(3, SubscriptionList.Singleton.AvailableSubscriptions);
+			NotesForm notes = new NotesForm();
+			notes.Show();
+			notes.LoadForm(office, "20261201");
+			Assert.True(Pump.Until(delegate { return Pump.Find(notes, "refreshButton").Visible; }));
+
+			BookmarkForm.OpenBookmarks(office);
+			Assert.True(Pump.Until(delegate { return Pump.Find(BookmarkForm.BookmarkWindow, "refreshButton").Visible; }));
 		}
 
 		[Fact]

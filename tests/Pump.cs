@@ -25,5 +25,13 @@ namespace ComicTray.Tests
 		{
 			return parent.Controls.Find(name, true)[0];
 		}
+
+		/// <summary>
+		/// Clicks a control as the user does, also where it sits on a tab that is not shown
+		/// </summary>
+		public static void Click(Control control)
+		{
+			typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+		}
 	}
 }

@@ -398,21 +398,40 @@ namespace ComicTray.Client {
 				loginFormButton.Enabled = false;
 				bookmarkComicButton.Enabled = false;
 				ComicTray.Data.ComicWebServices.ExternalComicWebServices bookmark = new ComicTray.Data.ComicWebServices.ExternalComicWebServices();
-				// Sends the same title and description that were just saved locally. No async
-				// state object is passed.
+				// Sends the same title and description that were just saved locally. The proxy is
+				// the async state object, to end the call.
 				bookmark.BeginSubmitComicEvent(ComicTray.Data.User.Singleton.UniqueUserHash, subscription.SubscriptionID, comicDate,
-					titleText.Text, descriptionText.Text, new System.AsyncCallback(bookmarkSubmitComplete), null);
+					titleText.Text, descriptionText.Text, new System.AsyncCallback(bookmarkSubmitComplete), bookmark);
 			} else
 				closeButton_Click(this, null);
 		}
 
 		/// <summary>
-		/// Runs when the web service proxy finishes the asynchronous submission. All it does is
-		/// close the dialog, which lets ShowDialog in Open return.
+		/// Runs when the web service proxy finishes the asynchronous submission. On the form's own
+		/// thread it closes the dialog, which lets ShowDialog in Open return. A failed submission
+		/// gives the inputs back, so it can be submitted again.
 		/// </summary>
 		private void bookmarkSubmitComplete(IAsyncResult result) {
-			if (result.IsCompleted)
+			if (this.InvokeRequired) {
+				if (!this.IsDisposed)
+					this.BeginInvoke(new AsyncCallback(this.bookmarkSubmitComplete), new object[] { result });
+				return;
+			}
+			if (result.IsCompleted) {
+				try {
+					((ComicTray.Data.ComicWebServices.ExternalComicWebServices)result.AsyncState).EndSubmitComicEvent(result);
+				} catch (Exception ex) {
+					ErrorLog.Log("Error submitting comic event", ex);
+					bookmarkProgressBar.ProgressStop();
+					bookmarkProgressBar.Visible = false;
+					titleText.Enabled = true;
+					descriptionText.Enabled = true;
+					loginFormButton.Enabled = true;
+					bookmarkComicButton.Enabled = true;
+					return;
+				}
 				closeButton_Click(this, null);
+			}
 		}
 
 		private void closeButton_Click(object sender, System.EventArgs e) {
@@ -423,6 +442,7 @@ namespace ComicTray.Client {
 		{
 			ComicTray.Client.LoginForm loginForm = new LoginForm();
 			loginForm.ShowDialog(this);
+			loginForm.Dispose();
 		}
 		#endregion
 

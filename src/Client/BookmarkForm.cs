@@ -353,6 +353,8 @@ namespace ComicTray.Client
 				if(!this.IsDisposed && !(ex is ThreadAbortException))
 				{
 					ErrorLog.Log("Error loading my bookmark pictures",ex);
+					// A failed fetch hides the progress bar, so refresh can be clicked again.
+					this.Invoke(new setProgressBarVisibleDelegate(this.setProgressBarVisible), new object[] { false });
 				}
 			}
 		}

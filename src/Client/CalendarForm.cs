@@ -460,7 +460,7 @@ namespace ComicTray.Client
 			//Check min/max
 			if (workDate >= maxDate || workDate > DateTime.Now) return false;
 			//Check comic start date
-			if (year <= subscription.DateComicStarted.Year && month < subscription.DateComicStarted.Month) return false;
+			if (year < subscription.DateComicStarted.Year || (year == subscription.DateComicStarted.Year && month < subscription.DateComicStarted.Month)) return false;
 			//Must be valid if passed above tests
 			return true;
 		}

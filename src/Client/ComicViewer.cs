@@ -481,6 +481,11 @@ namespace ComicTray.Client
 					this.loadThumbnailsFromXML(thumbnailsNode, true);
 				}
 			}
+			catch(Exception e)
+			{
+				// A list that cannot be read leaves the thumbnails empty.
+				ErrorLog.Log("Unable to read thumbnails list for date:" + lastAccessed, e);
+			}
 			finally
 			{
 				doc = null;

@@ -453,7 +453,7 @@ namespace ComicTray.Client
 		private void loginButton_Click(object sender, System.EventArgs e)
 		{
 			//Verify email address
-			Regex rex = new Regex(@"\w+([-+.]\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*");
+			Regex rex = new Regex(@"^\w+([-+.]\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*$");
 			// The button caption doubles as the login state: setLoginOptions sets it to "Login"
 			// when signed out and "Logout" when signed in. Only a login checks the email; a logout
 			// goes straight through.
@@ -490,18 +490,25 @@ namespace ComicTray.Client
 				// The request runs asynchronously and loginComplete stores the result. The text
 				// boxes stay disabled until then, so the values saved there are the ones sent
 				// here.
-				cws.BeginLogin(Data.User.Singleton.UniqueUserHash, emailTextBox.Text, usernameText.Text, new AsyncCallback(this.loginComplete), null);
+				cws.BeginLogin(Data.User.Singleton.UniqueUserHash, emailTextBox.Text, usernameText.Text, new AsyncCallback(this.loginComplete), cws);
 			}
 			else
 			{
 				Data.ComicWebServices.ExternalComicWebServices cws = new Data.ComicWebServices.ExternalComicWebServices();
-				cws.BeginLogout(Data.User.Singleton.UniqueUserHash, new AsyncCallback(this.logoutComplete), null);
+				cws.BeginLogout(Data.User.Singleton.UniqueUserHash, new AsyncCallback(this.logoutComplete), cws);
 			}
 
 		}
 
 		private void loginComplete(IAsyncResult result)
 		{
+			// The proxy calls back on a worker thread, so the rest runs on the form's own thread.
+			if(this.InvokeRequired)
+			{
+				if(!this.IsDisposed)
+					this.BeginInvoke(new AsyncCallback(this.loginComplete), new object[] { result });
+				return;
+			}
 			if(result.IsCompleted)
 			{
 				//Done
@@ -509,26 +516,49 @@ namespace ComicTray.Client
 				this.loginProgress.Value = 0;
 				this.loginProgress.Visible = false;
 				// Config is updated before setLoginOptions, because that method reads it to set
-				// the caption and re-enable the fields.
-				Data.Config.Singleton.LoggedIn = true;
-				Data.Config.Singleton.EmailAddress = emailTextBox.Text;
-				Data.Config.Singleton.Username = usernameText.Text;
+				// the caption and re-enable the fields. A failed login leaves it logged out.
+				try
+				{
+					((Data.ComicWebServices.ExternalComicWebServices)result.AsyncState).EndLogin(result);
+					Data.Config.Singleton.LoggedIn = true;
+					Data.Config.Singleton.EmailAddress = emailTextBox.Text;
+					Data.Config.Singleton.Username = usernameText.Text;
+				}
+				catch(Exception ex)
+				{
+					Utility.ErrorLog.Log("Error logging in", ex);
+				}
 				setLoginOptions();
 			}
 		}
 
 		private void logoutComplete(IAsyncResult result)
 		{
+			if(this.InvokeRequired)
+			{
+				if(!this.IsDisposed)
+					this.BeginInvoke(new AsyncCallback(this.logoutComplete), new object[] { result });
+				return;
+			}
 			if(result.IsCompleted)
 			{
 				//Done
 				this.loginProgress.ProgressStop();
 				this.loginProgress.Value = 0;
 				this.loginProgress.Visible = false;
-				Data.Config.Singleton.LoggedIn = false;
-				Data.Config.Singleton.EmailAddress = "";
-				// Logging out clears the stored email and username, so the boxes come back empty.
-				Data.Config.Singleton.Username = "";
+				// A failed logout leaves it logged in.
+				try
+				{
+					((Data.ComicWebServices.ExternalComicWebServices)result.AsyncState).EndLogout(result);
+					Data.Config.Singleton.LoggedIn = false;
+					Data.Config.Singleton.EmailAddress = "";
+					// Logging out clears the stored email and username, so the boxes come back empty.
+					Data.Config.Singleton.Username = "";
+				}
+				catch(Exception ex)
+				{
+					Utility.ErrorLog.Log("Error logging out", ex);
+				}
 				setLoginOptions();
 			}
 		}
@@ -538,6 +568,7 @@ namespace ComicTray.Client
 			TrustedUsersForm trustedForm = new TrustedUsersForm();
 			// The trusted-users dialog is modal and owned by this form.
 			trustedForm.ShowDialog(this);
+			trustedForm.Dispose();
 		}
 
 		

@@ -108,9 +108,11 @@ namespace ComicTray.Client
 			}
 			catch(Exception e) {
 				// A ThreadAbortException comes from cancelAll, and failures after the form is
-				// disposed are expected on close. Neither is logged.
+				// disposed are expected on close. Neither is logged. Any other failure hides the
+				// progress bar, so refresh can be clicked again.
 				if (!IsDisposed && !(e is System.Threading.ThreadAbortException)) {
 					ErrorLog.Log("Error loading notes", e);
+					Invoke(new setProgressBarVisibleDelegate(setProgressBarVisible), new object[] {false});
 				}
 			}
 		}
@@ -129,7 +131,8 @@ namespace ComicTray.Client
 				xmlDoc = new XmlDocument();
 				xmlDoc.Load(xmlReader);
 				XmlElement notesElement = xmlDoc.DocumentElement;
-				// Clear panel;
+				// Clear panel; the old note panels are disposed with it.
+				for (int i = notesPanel.Controls.Count - 1; i >= 0; i--) notesPanel.Controls[i].Dispose();
 				notesPanel.Controls.Clear();
 				// Parse out notes.
 				int noteCount = 0;
@@ -192,6 +195,8 @@ namespace ComicTray.Client
 			}
 		}
 		
+		private delegate void setProgressBarVisibleDelegate(bool visible);
+
 		private void setProgressBarVisible(bool visible) {
 			try {
 				progressBar.Visible = visible;

@@ -58,7 +58,7 @@ namespace ComicTray.Client
 		private void sendComicButton_Click(object sender, System.EventArgs e)
 		{
 			//Check to make sure the email address is valid
-			System.Text.RegularExpressions.Regex emailCheck = new System.Text.RegularExpressions.Regex(@"\w+([-+.]\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*");
+			System.Text.RegularExpressions.Regex emailCheck = new System.Text.RegularExpressions.Regex(@"^\w+([-+.]\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*$");
 			if (emailText.Text.Length == 0 || emailCheck.IsMatch(emailText.Text) == false)
 			{
 				//Show error
@@ -82,7 +82,7 @@ namespace ComicTray.Client
 
 			//Disable send button and email box
 			emailText.Enabled = false;
-			// The inputs and buttons stay disabled until the form closes, so one click sends one
+			// The inputs and buttons stay disabled until the call ends, so one click sends one
 			// request and the text being sent cannot change during the call.
 			messageText.Enabled = false;
 			loginFormButton.Enabled = false;
@@ -90,20 +90,41 @@ namespace ComicTray.Client
 
 			//Create new subscription web services
 			ExternalComicWebServices comicWebService = new ExternalComicWebServices();
-			// This returns at once. sendComplete runs when the request finishes, and no state
-			// object is passed to it.
+			// This returns at once. sendComplete runs when the request finishes, and gets the
+			// proxy as its state object to end the call.
 			comicWebService.BeginSendComic(User.Singleton.UniqueUserHash, emailText.Text, messageText.Text,
-				subscription.SubscriptionID, comicDate, new AsyncCallback(this.sendComplete), null);
+				subscription.SubscriptionID, comicDate, new AsyncCallback(this.sendComplete), comicWebService);
 		}
 
 		/// <summary>
-		/// Closes the dialog whenever the call has completed. The result of the send is not read
-		/// here.
+		/// Closes the dialog when the send has gone through, on the form's own thread. A failed
+		/// send gives the inputs back, so it can be sent again.
 		/// </summary>
 		private void sendComplete(IAsyncResult result)
 		{
+			if (this.InvokeRequired)
+			{
+				if (!this.IsDisposed)
+					this.BeginInvoke(new AsyncCallback(this.sendComplete), new object[] { result });
+				return;
+			}
 			if (result.IsCompleted)
 			{
+				try
+				{
+					((ExternalComicWebServices)result.AsyncState).EndSendComic(result);
+				}
+				catch (Exception ex)
+				{
+					ErrorLog.Log("Error sending comic", ex);
+					sendProgressBar.ProgressStop();
+					sendProgressBar.Visible = false;
+					emailText.Enabled = true;
+					messageText.Enabled = true;
+					loginFormButton.Enabled = true;
+					sendComicButton.Enabled = true;
+					return;
+				}
 				closeButton_Click(this, null);
 			}
 		}
@@ -425,6 +446,7 @@ namespace ComicTray.Client
 		{
 			LoginForm loginForm = new LoginForm();
 			loginForm.ShowDialog(this);
+			loginForm.Dispose();
 		}
 
 		private void SendComicForm_Load(object sender, System.EventArgs e)

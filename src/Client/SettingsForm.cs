@@ -1449,8 +1449,9 @@ namespace ComicTray.Client
 			}
 			catch (Exception exc)
 			{
-				// On any failure while listing icons, the first item is selected instead.
-				this.traySelect.SelectedIndex = 0;
+				// On any failure while listing icons, the first item, if any, is selected instead.
+				if (this.traySelect.Items.Count > 0)
+					this.traySelect.SelectedIndex = 0;
 				ErrorLog.Log("Error setting the tray select dropdown:" + Config.Singleton.SelectedIcon, exc);
 			}
 			this.showUnreadComicsCheck.Checked = Config.Singleton.ShowUnreadComicsInTray;
@@ -1545,6 +1546,7 @@ namespace ComicTray.Client
 			this.messagesSoundAlertPreviewButton.Enabled = Config.Singleton.PlaySoundForMessages;
 			bindSoundDropdown(comicSoundAlertSelect,Config.Singleton.ComicSoundPath);
 			bindSoundDropdown(messagesSoundAlertSelect,Config.Singleton.MessageSoundPath);
+			bindSoundDropdown(blogSoundAlertSelect,Config.Singleton.BlogSoundPath);
 		}
 
 		private void bindSoundDropdown(ComboBox dropdown, string init)
@@ -2000,13 +2002,12 @@ namespace ComicTray.Client
 		#region Login / Share Tab
 		private void loginButton_Click(object sender, System.EventArgs e)
 		{
-			System.Text.RegularExpressions.Regex emailRegex = new System.Text.RegularExpressions.Regex(@"\w+([-+.]\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*");
+			System.Text.RegularExpressions.Regex emailRegex = new System.Text.RegularExpressions.Regex(@"^\w+([-+.]\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*$");
 			// The button caption is the login state: setLoginOptions writes "Login" or "Logout",
 			// and this method branches on that text.
 			if (this.loginButton.Text == "Login")
 			{
-				// The pattern is not anchored, so IsMatch succeeds when an address-like run
-				// appears anywhere in the text.
+				// The pattern is anchored, so the whole text must be one address.
 				if (this.emailTextBox.Text.Length == 0 || !emailRegex.IsMatch(this.emailTextBox.Text))
 				{
 					emailLabel.ForeColor = Color.DarkRed;
@@ -2028,41 +2029,72 @@ namespace ComicTray.Client
 			if (this.loginButton.Text == "Login")
 			{
 				ComicTray.Data.ComicWebServices.ExternalComicWebServices login = new ComicTray.Data.ComicWebServices.ExternalComicWebServices();
-				login.BeginLogin(User.Singleton.UniqueUserHash,this.emailTextBox.Text,this.usernameText.Text,new AsyncCallback(this.loginComplete), null);
+				login.BeginLogin(User.Singleton.UniqueUserHash,this.emailTextBox.Text,this.usernameText.Text,new AsyncCallback(this.loginComplete), login);
 			}
 			else
 			{
 				ComicTray.Data.ComicWebServices.ExternalComicWebServices logout = new ComicTray.Data.ComicWebServices.ExternalComicWebServices();
-				logout.BeginLogout(User.Singleton.UniqueUserHash,new AsyncCallback(this.logoutComplete), null);
+				logout.BeginLogout(User.Singleton.UniqueUserHash,new AsyncCallback(this.logoutComplete), logout);
 			}
 		}
 
 		private void loginComplete(IAsyncResult result)
 		{
+			// The proxy calls back on a worker thread, so the rest runs on the form's own thread.
+			if (this.InvokeRequired)
+			{
+				if (!this.IsDisposed)
+					this.BeginInvoke(new AsyncCallback(this.loginComplete), new object[] { result });
+				return;
+			}
 			if (result.IsCompleted)
 			{
 				this.loginProgress.ProgressStop();
 				this.loginProgress.Value=0;
 				this.loginProgress.Visible = false;
-				Config.Singleton.LoggedIn = true;
-				Config.Singleton.EmailAddress = this.emailTextBox.Text;
-				Config.Singleton.Username = this.usernameText.Text;
+				// A failed login leaves it logged out.
+				try
+				{
+					((ComicTray.Data.ComicWebServices.ExternalComicWebServices)result.AsyncState).EndLogin(result);
+					Config.Singleton.LoggedIn = true;
+					Config.Singleton.EmailAddress = this.emailTextBox.Text;
+					Config.Singleton.Username = this.usernameText.Text;
+				}
+				catch (Exception exc)
+				{
+					ErrorLog.Log("Error logging in", exc);
+				}
 				setLoginOptions();
 			}
 		}
 
 		private void logoutComplete(IAsyncResult result)
 		{
+			if (this.InvokeRequired)
+			{
+				if (!this.IsDisposed)
+					this.BeginInvoke(new AsyncCallback(this.logoutComplete), new object[] { result });
+				return;
+			}
 			if (result.IsCompleted)
 			{
 				this.loginProgress.ProgressStop();
 				this.loginProgress.Value=0;
 				this.loginProgress.Visible = false;
-				Config.Singleton.LoggedIn = false;
-				// Logging out also clears the stored address and username, so the fields come back
-				// empty.
-				Config.Singleton.EmailAddress = "";
-				Config.Singleton.Username = "";
+				// A failed logout leaves it logged in.
+				try
+				{
+					((ComicTray.Data.ComicWebServices.ExternalComicWebServices)result.AsyncState).EndLogout(result);
+					Config.Singleton.LoggedIn = false;
+					// Logging out also clears the stored address and username, so the fields come back
+					// empty.
+					Config.Singleton.EmailAddress = "";
+					Config.Singleton.Username = "";
+				}
+				catch (Exception exc)
+				{
+					ErrorLog.Log("Error logging out", exc);
+				}
 				setLoginOptions();
 			}
 		}
@@ -2082,6 +2114,7 @@ namespace ComicTray.Client
 		{
 			TrustedUsersForm frm = new TrustedUsersForm();
 			frm.ShowDialog(this);
+			frm.Dispose();
 		}
 
 		private void privacyPolicyLink_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
@@ -2172,7 +2205,7 @@ namespace ComicTray.Client
 
 		private bool getDoubleClickShowsUnread(int selectedIndex)
 		{
-			if (selectedIndex == 1 || selectedIndex == 3)
+			if (selectedIndex == 0 || selectedIndex == 1)
 				return true;
 			else
 				return false;

@@ -154,6 +154,11 @@ namespace ComicTray.Data.ComicWebServices
 			return this.BeginInvoke("Login", new object[] {userHash, email, userName}, callback, asyncState);
 		}
 
+		public string EndLogin(IAsyncResult asyncResult)
+		{
+			return (string)this.EndInvoke(asyncResult)[0];
+		}
+
 		/// <summary>
 		/// Logs the user out
 		/// </summary>
@@ -166,6 +171,11 @@ namespace ComicTray.Data.ComicWebServices
 		public IAsyncResult BeginLogout(string userHash, AsyncCallback callback, object asyncState)
 		{
 			return this.BeginInvoke("Logout", new object[] {userHash}, callback, asyncState);
+		}
+
+		public string EndLogout(IAsyncResult asyncResult)
+		{
+			return (string)this.EndInvoke(asyncResult)[0];
 		}
 
 		/// <summary>
@@ -182,6 +192,11 @@ namespace ComicTray.Data.ComicWebServices
 			return this.BeginInvoke("SendComic", new object[] {userHash, email, message, subscriptionID, comicDate}, callback, asyncState);
 		}
 
+		public string EndSendComic(IAsyncResult asyncResult)
+		{
+			return (string)this.EndInvoke(asyncResult)[0];
+		}
+
 		/// <summary>
 		/// Submits a strip as a shared bookmark event
 		/// </summary>
@@ -194,6 +209,11 @@ namespace ComicTray.Data.ComicWebServices
 		public IAsyncResult BeginSubmitComicEvent(string userHash, int subscriptionID, string comicDate, string title, string description, AsyncCallback callback, object asyncState)
 		{
 			return this.BeginInvoke("SubmitComicEvent", new object[] {userHash, subscriptionID, comicDate, title, description}, callback, asyncState);
+		}
+
+		public string EndSubmitComicEvent(IAsyncResult asyncResult)
+		{
+			return (string)this.EndInvoke(asyncResult)[0];
 		}
 	}
 }
