@@ -180,6 +180,12 @@ namespace ComicTray.Tests
 			Assert.True(Directory.Exists(StatePersistence.ApplicationFilePath));
 
 			SubscriptionList.Singleton.LoadFromXML(SubscriptionsXML);
+			// a comic whose start date is not known
+			SubscriptionInstance plain = new SubscriptionInstance();
+			plain.SubscriptionID = 9;
+			plain.SubscriptionName = "Plain";
+			plain.ShortName = "plain";
+			SubscriptionList.Singleton.ActiveSubscriptions.Add(plain);
 			AvailableImages.Singleton.LoadFromXML(ImagesXML(""));
 			AvailableImages.Singleton.LookupHashedURL("h22").IsRead = true;
 			BookmarkList.Singleton.MyBookmarks.AddEditBookmark(2, "20050622", "Best", "");
@@ -190,7 +196,7 @@ namespace ComicTray.Tests
 			Config.Singleton.CacheThumbnailsSize = 5;
 			new StatePersistence().LoadStateFromFile();
 			Assert.Equal(9, Config.Singleton.CacheThumbnailsSize);
-			Assert.Equal("2", SubscriptionList.Singleton.GetActiveSubscriptionIDs());
+			Assert.Equal("2,9", SubscriptionList.Singleton.GetActiveSubscriptionIDs());
 			Assert.True(AvailableImages.Singleton.LookupHashedURL("h22").IsRead);
 			Assert.False(AvailableImages.Singleton.LookupHashedURL("h22").IsNew);
 			Assert.Equal(2, AvailableImages.Singleton.Messages.Count);

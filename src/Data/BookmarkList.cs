@@ -135,7 +135,9 @@ namespace ComicTray.Data
                             }
                             catch (FormatException fe)
                             {
+                                // The bookmark is skipped rather than filed under subscription 0.
                                 ErrorLog.Log("Unable to set subscriptionID. Not a valid integer. ", fe);
+                                continue;
                             }
                             bookmark.ComicDate = node.Attributes["date"].Value;
                             bookmark.BookmarkName = node.Attributes["name"].Value;

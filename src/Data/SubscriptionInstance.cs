@@ -113,6 +113,7 @@ namespace ComicTray.Data
             subscriptionElement.SetAttribute("shortname", this.ShortName);
             subscriptionElement.SetAttribute("id", this.SubscriptionID.ToString());
             subscriptionElement.SetAttribute("url", this.SubscriptionURL);
+            subscriptionElement.SetAttribute("preview", this.PreviewURL);
             subscriptionElement.SetAttribute("logo", this.LogoURL);
             subscriptionElement.SetAttribute("days", this.GetDays());
             subscriptionElement.SetAttribute("forum", this.ForumURL);
@@ -156,9 +157,10 @@ namespace ComicTray.Data
                 subscription.WindowHeight = int.Parse(subscriptionNode.Attributes["height"].Value);
             try
             {
-                // A missing "started" attribute throws NullReferenceException, which this catch
-                // does not handle.
-                subscription.DateComicStarted = DateTime.Parse(subscriptionNode.Attributes["started"].Value);
+                // A missing "started" attribute, as SetElementAttributes writes for MinValue,
+                // keeps the default.
+                if (subscriptionNode.Attributes["started"] != null)
+                    subscription.DateComicStarted = DateTime.Parse(subscriptionNode.Attributes["started"].Value);
             }
             catch (FormatException fe)
             {

@@ -42,15 +42,22 @@ namespace ComicTray.Data
 					  HttpWebRequest thumbnailReq = (HttpWebRequest) WebRequest.Create (thumbnailURL);
 					  WebResponse    thumbnailRes = thumbnailReq.GetResponse();
 					  Stream         thumbnailStream = thumbnailRes.GetResponseStream();
-					  // The bitmap is built from the response stream before that stream is closed.
-					  // It is saved to the cache first, then shown, so the next call reads it from
-					  // disk.
-					  Bitmap         tempBitmap = new Bitmap (thumbnailStream);
+					  try
+					  {
+					    // The bitmap is built from the response stream, which is closed in any case
+					    // afterwards. It is saved to the cache first, so the next call reads it from
+					    // disk, and a copy that does not need the stream is shown.
+					    Bitmap         tempBitmap = new Bitmap (thumbnailStream);
 
-            // Save locally
-					  tempBitmap.Save (GetThumbnailPath (currentSubscription, dateID));
-					  thumbnailStream.Close();
-            picture.Image = tempBitmap;
+              // Save locally
+					    tempBitmap.Save (GetThumbnailPath (currentSubscription, dateID));
+              picture.Image = new Bitmap (tempBitmap);
+					    tempBitmap.Dispose();
+					  }
+					  finally
+					  {
+					    thumbnailStream.Close();
+					  }
 				  }
 				  catch (Exception ex)
 				  {
@@ -67,8 +74,10 @@ namespace ComicTray.Data
 		  }
       else
       {
-        // Bitmap(string) keeps the file open while the image is in use.
-        picture.Image = new Bitmap (thumbnailFilename);
+        // Bitmap(string) keeps the file open while the image is in use, so a copy is shown.
+        Bitmap cachedBitmap = new Bitmap (thumbnailFilename);
+        picture.Image = new Bitmap (cachedBitmap);
+        cachedBitmap.Dispose();
       }
 
 	    // Only display if the image was loaded successfully
