@@ -364,6 +364,7 @@ using System;using System.Windows.Forms;using Genghis.Windows.Forms;namespace Co
                 {
                     components.Dispose();
                 }
+                toolTips.Dispose();
             }
             base.Dispose(disposing);
         }
