@@ -291,7 +291,7 @@ namespace ComicTray.Client
 				if (comicDate.Length > 0 && ComicViewer.ComicWindow.LastAccessedDate != null && ComicViewer.ComicWindow.LastAccessedDate == this.comicDate)
 					ComicViewer.ComicWindow.RefreshImageRating();
 				else
-					ComicViewer.ComicWindow.RefreshSusbcriptionRating();
+					ComicViewer.ComicWindow.RefreshSubscriptionRating();
 			}
 
 			closeButton_Click(null,null);

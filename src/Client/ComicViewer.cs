@@ -1848,7 +1848,7 @@ namespace ComicTray.Client
 			}
 		}
 
-		public void RefreshSusbcriptionRating()
+		public void RefreshSubscriptionRating()
 		{
 			Thread getSubscriptionRatingThread = new Thread(new ThreadStart(this.getMySubscriptionRating));
 
