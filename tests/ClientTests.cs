@@ -10,7 +10,7 @@ using Xunit;
 namespace ComicTray.Tests
 {
 	/// <summary>
-	/// The jobs of the tray program, its viewer and its archive, against the stand-in server
+	/// The tray program, its viewer and its archive, against the stand-in server
 	/// </summary>
 	[Collection("server")]
 	public class ClientTests : IDisposable

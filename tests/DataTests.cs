@@ -11,7 +11,7 @@ using Xunit;
 namespace ComicTray.Tests
 {
 	/// <summary>
-	/// The data jobs: configuration, subscriptions, strips, messages, bookmarks and the saved state
+	/// The data: configuration, subscriptions, strips, messages, bookmarks and the saved state
 	/// </summary>
 	public class DataTests : IDisposable
 	{

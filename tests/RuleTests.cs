@@ -6,7 +6,7 @@ using Xunit;
 namespace ComicTray.Tests
 {
 	/// <summary>
-	/// The rules the data jobs rest on
+	/// The rules the data rests on
 	/// </summary>
 	public class RuleTests
 	{

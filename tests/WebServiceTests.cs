@@ -8,7 +8,7 @@ using Xunit;
 namespace ComicTray.Tests
 {
 	/// <summary>
-	/// The jobs that go through the web service proxy, against the stand-in server
+	/// The calls that go through the web service proxy, against the stand-in server
 	/// </summary>
 	[Collection("server")]
 	public class WebServiceTests : IDisposable
